@@ -764,7 +764,7 @@ namespace AIBoxCarNumViewer
                                 .Font.SetFontColor(XLColor.White);
                             header.Style.Alignment
                                 .SetHorizontal(ClosedXML.Excel.XLAlignmentHorizontalValues.Center)
-                                .SetVertical(ClosedXML.Excel.XLAlignmentVerticalValues.Center);
+                                .Alignment.SetVertical(ClosedXML.Excel.XLAlignmentVerticalValues.Center);
                             header.Style.Fill.BackgroundColor = XLColor.DarkOrange;
                             header.Style.Border.SetOutsideBorder(XLBorderStyleValues.Thin)
                                 .Border.SetInsideBorder(XLBorderStyleValues.Thin);
@@ -778,7 +778,7 @@ namespace AIBoxCarNumViewer
                                 .Font.SetFontSize(11);
                             body.Style.Alignment
                                 .SetVertical(ClosedXML.Excel.XLAlignmentVerticalValues.Center)
-                                .SetHorizontal(ClosedXML.Excel.XLAlignmentHorizontalValues.Left);
+                                .Alignment.SetHorizontal(ClosedXML.Excel.XLAlignmentHorizontalValues.Left);
                             body.Style.Border.SetOutsideBorder(XLBorderStyleValues.Thin)
                                 .Border.SetInsideBorder(XLBorderStyleValues.Thin);
 

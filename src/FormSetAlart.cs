@@ -1,4 +1,4 @@
-using AplSet;
+using static AIBoxCarNumViewer.AplSet;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -29,7 +29,7 @@ namespace AIBoxCarNumViewer
         /// <summary>
         /// アラート
         /// </summary>
-        public AlartSet Alart;
+        public AlertSet Alart;
 
         /// <summary>
         /// 通知名のセット
@@ -41,7 +41,7 @@ namespace AIBoxCarNumViewer
         /// </summary>
         /// <param name="names">通知名のリスト</param>
         /// <param name="alart">アラート</param>
-        public FormSetAlart(List<string> names, AlartSet alart = null)
+        public FormSetAlart(List<string> names, AlertSet alart = null)
         {
             InitializeComponent();
 
@@ -49,8 +49,8 @@ namespace AIBoxCarNumViewer
 			LabelHttpHeadValue.Text = LabelHttpQueryValue.Text = "";
 
 			// コンボの初期値
-			ComboHttpMethod.Items.AddRange(Enum.GetNames(typeof(AlartHttpMethod)));
-            // The combo index is cast straight to AlartHttpMethod on load, test and save, so item
+			ComboHttpMethod.Items.AddRange(Enum.GetNames(typeof(AlertHttpMethod)));
+            // The combo index is cast straight to AlertHttpMethod on load, test and save, so item
             // order must follow the enum values. Enum.GetNames lists names in value order, so
             // index and value agree while the values run 0, 1, 2 without gaps.
             ComboHttpMethod.SelectedIndex = 1;  // POST
@@ -59,9 +59,9 @@ namespace AIBoxCarNumViewer
 			// Setting the index fires the scheme handler, which does nothing while the URL box is
 			// still empty.
 			ComboHttpUrl.SelectedIndex = 0;     // HTTP
-			// The same index-to-enum cast applies to AlartHttpAuth. The auth handler also treats
+			// The same index-to-enum cast applies to AlertHttpAuth. The auth handler also treats
 			// indexes 1 and 2 as the modes that take a user name and password.
-			ComboHttpAuth.Items.AddRange(Enum.GetNames(typeof(AlartHttpAuth)));
+			ComboHttpAuth.Items.AddRange(Enum.GetNames(typeof(AlertHttpAuth)));
             ComboHttpAuth.SelectedIndex = 0;    // なし
 			ComboHttpType.Items.Add("application/json");
 			ComboHttpType.SelectedIndex = 0;    // application/json
@@ -74,7 +74,7 @@ namespace AIBoxCarNumViewer
             else
             {
                 // コピペして別のオブジェクトにしておく
-                Alart = (AlartSet)alart.Clone();
+                Alart = (AlertSet)alart.Clone();
             }
             // ModeAdd affects only this title.
             this.Text = "通知設定" + (ModeAdd ? "追加" : "編集");
@@ -100,8 +100,8 @@ namespace AIBoxCarNumViewer
                 {
                     ComboKind.Items.Add(kind);
                 }
-                // The listed token names are the keys of HttpAlart.Tokens.
-                ComboHttpToken.Items.AddRange(HttpAlart.Tokens.Keys.ToArray());
+                // The listed token names are the keys of AlertToken.Tokens.
+                ComboHttpToken.Items.AddRange(AlertToken.Tokens.Keys.ToArray());
 
                 // メイン
                 if (Alart != null)
@@ -226,7 +226,7 @@ namespace AIBoxCarNumViewer
 		{
 			var query = string.Join("&", HttpQuerys.Select(q =>
 			{
-				return HttpAlart.MakeQueryString(q.Item1, q.Item2, null);
+				return HttpAlert.MakeQueryString(q.Item1, q.Item2, null);
 			}));
 			// An empty list shows nothing rather than a lone "?". If two entries render as a=1 and
 			// b=2, Text holds "?a=1&&b=2" and the label shows "?a=1&b=2".
@@ -277,7 +277,7 @@ namespace AIBoxCarNumViewer
                         Serial = 1234,
                     };
 
-					using (var frm = new FormAlart(
+					using (var frm = new FormAlert(
 						TextName.Text,
 						DateTime.Now,
 						"ゲート1",
@@ -480,7 +480,7 @@ namespace AIBoxCarNumViewer
         {
             try
             {
-                using (var frm = new FormSetAlartHttpKeys(FormSetAlartHttpKeys.Mode.Head, HttpHeads))
+                using (var frm = new FormSetAlertHttpKeys(FormSetAlertHttpKeys.Mode.Head, HttpHeads))
                 {
                     if (frm.ShowDialog().Equals(DialogResult.OK))
                     {
@@ -502,7 +502,7 @@ namespace AIBoxCarNumViewer
 		{
 			try
 			{
-				using (var frm = new FormSetAlartHttpKeys(FormSetAlartHttpKeys.Mode.Query, HttpQuerys))
+				using (var frm = new FormSetAlertHttpKeys(FormSetAlertHttpKeys.Mode.Query, HttpQuerys))
 				{
 					if (frm.ShowDialog().Equals(DialogResult.OK))
 					{
@@ -578,7 +578,7 @@ namespace AIBoxCarNumViewer
             try
             {
                 // 置換（ダミー）
-                TextHttpMsg.Text = HttpAlart.ReplaceTokens(TextHttpEdit.Text, null);
+                TextHttpMsg.Text = AlertToken.Replace(TextHttpEdit.Text, null);
             }
             catch (Exception ex)
             {
@@ -610,12 +610,12 @@ namespace AIBoxCarNumViewer
 
                 // The test sends the preview from TextHttpMsg, with tokens already filled by the
                 // dummy replacement. OK saves the template from TextHttpEdit instead.
-                var alart = new AlartHttpSet
+                var alart = new AlertHttpSet
                 {
                     Valid = true,
-                    Method = (AlartHttpMethod)ComboHttpMethod.SelectedIndex,
+                    Method = (AlertHttpMethod)ComboHttpMethod.SelectedIndex,
                     Url = TextHttpUrl.Text,
-                    Auth = (AlartHttpAuth)ComboHttpAuth.SelectedIndex,
+                    Auth = (AlertHttpAuth)ComboHttpAuth.SelectedIndex,
                     User = TextHttpUser.Text,
                     Pass = TextHttpPass.Text,
                     Heads = HttpHeads,
@@ -623,7 +623,7 @@ namespace AIBoxCarNumViewer
                     Text = TextHttpMsg.Text
                 };
 
-				var result = await HttpAlart.SendAlart(alart, null);
+				var result = await HttpAlert.SendAlert(alart, null);
                 MessageBox.Show("Code = " + $"{result.Item2}");
             }
             catch (Exception ex)
@@ -685,7 +685,7 @@ namespace AIBoxCarNumViewer
                 {
                     // A new object replaces the edited copy. Only the properties set below come
                     // from the form.
-                    Alart = new AlartSet();
+                    Alart = new AlertSet();
                     Alart.Name = TextName.Text;
                     // ComboGate and ComboKind accept typed text, so a name in neither list can be
                     // saved.
@@ -706,9 +706,9 @@ namespace AIBoxCarNumViewer
                     Alart.Dlg.Time = (int)NumTime.Value;
                     Alart.Dlg.Msg = TextMsg.Text;
                     Alart.Http.Valid = CheckHttp.Checked;
-                    Alart.Http.Method = (AlartHttpMethod)ComboHttpMethod.SelectedIndex;
+                    Alart.Http.Method = (AlertHttpMethod)ComboHttpMethod.SelectedIndex;
                     Alart.Http.Url = TextHttpUrl.Text;
-                    Alart.Http.Auth = (AlartHttpAuth)ComboHttpAuth.SelectedIndex;
+                    Alart.Http.Auth = (AlertHttpAuth)ComboHttpAuth.SelectedIndex;
                     Alart.Http.User = TextHttpUser.Text;
                     Alart.Http.Pass = TextHttpPass.Text;
                     // The saved Alart holds the same list instances this form uses for display.

@@ -6,7 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using AplSet;
+using static AIBoxCarNumViewer.AplSet;
 
 namespace AIBoxCarNumViewer
 {
@@ -516,7 +516,7 @@ namespace AIBoxCarNumViewer
                     TextHex = TextTcpEditHex.Text,
                 });
                 bool result = sendResult.success;
-                string msg = sendResult.msg;
+                string msg = sendResult.message;
                 MessageBox.Show((result ? "送信成功" : "送信失敗\r\n" + msg), this.Text,
                     MessageBoxButtons.OK, (result ? MessageBoxIcon.Information : MessageBoxIcon.Warning));
             }

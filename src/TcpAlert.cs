@@ -8,7 +8,7 @@ namespace AIBoxCarNumViewer
 {
     public static class TcpAlert
     {
-        public static async Task<(bool success, string message)> SendAlert(AplSet.AlertTcpSet set, EventLog.LogInfo info)
+        public static async Task<(bool success, string message)> SendAlert(AplSet.AlertTcpSet set, EventLog.LogInfo info = null)
         {
             if (!set.Valid || string.IsNullOrEmpty(set.Host)) return (false, "Invalid setting.");
             try
