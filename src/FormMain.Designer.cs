@@ -19,8 +19,9 @@ namespace AIBoxCarNumViewer
             this.ButtonEventList = new System.Windows.Forms.Button();
             this.ButtonStayList = new System.Windows.Forms.Button();
             this.ButtonCarList = new System.Windows.Forms.Button();
+            this.ButtonAplSet = new System.Windows.Forms.Button();
             this.SplitMain = new System.Windows.Forms.SplitContainer();
-            this.PanelCam = new System.Windows.Forms.TableLayoutPanel();
+            this.PanelCam = new System.Windows.Forms.Panel();
             this.ListViewEvent = new System.Windows.Forms.ListView();
             this.PanelButtons.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.SplitMain)).BeginInit();
@@ -34,6 +35,7 @@ namespace AIBoxCarNumViewer
             this.PanelButtons.Controls.Add(this.ButtonEventList);
             this.PanelButtons.Controls.Add(this.ButtonStayList);
             this.PanelButtons.Controls.Add(this.ButtonCarList);
+            this.PanelButtons.Controls.Add(this.ButtonAplSet);
             this.PanelButtons.Dock = System.Windows.Forms.DockStyle.Top;
             this.PanelButtons.Name = "PanelButtons";
             this.PanelButtons.Padding = new System.Windows.Forms.Padding(6, 4, 6, 4);
@@ -67,6 +69,15 @@ namespace AIBoxCarNumViewer
             this.ButtonCarList.UseVisualStyleBackColor = true;
             this.ButtonCarList.Click += new System.EventHandler(this.ButtonCarList_Click);
             // 
+            // ButtonAplSet
+            // 
+            this.ButtonAplSet.Name = "ButtonAplSet";
+            this.ButtonAplSet.Size = new System.Drawing.Size(120, 32);
+            this.ButtonAplSet.TabIndex = 3;
+            this.ButtonAplSet.Text = "設定";
+            this.ButtonAplSet.UseVisualStyleBackColor = true;
+            this.ButtonAplSet.Click += new System.EventHandler(this.ButtonAplSet_Click);
+            // 
             // SplitMain
             // 
             this.SplitMain.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -84,6 +95,7 @@ namespace AIBoxCarNumViewer
             this.PanelCam.Dock = System.Windows.Forms.DockStyle.Fill;
             this.PanelCam.Name = "PanelCam";
             this.PanelCam.TabIndex = 0;
+            this.PanelCam.Resize += new System.EventHandler(this.PanelCam_Resize);
             // 
             // ListViewEvent
             // 
@@ -123,8 +135,9 @@ namespace AIBoxCarNumViewer
         private System.Windows.Forms.Button ButtonEventList;
         private System.Windows.Forms.Button ButtonStayList;
         private System.Windows.Forms.Button ButtonCarList;
+        private System.Windows.Forms.Button ButtonAplSet;
         private System.Windows.Forms.SplitContainer SplitMain;
-        private System.Windows.Forms.TableLayoutPanel PanelCam;
+        private System.Windows.Forms.Panel PanelCam;
         private System.Windows.Forms.ListView ListViewEvent;
     }
 }

@@ -13,6 +13,13 @@ namespace AIBoxCarNumViewer
         private readonly FormEventList.Filter EventFilter = new FormEventList.Filter();
         private readonly FormStayList.Filter StayFilter = new FormStayList.Filter();
 
+        // カメラ映像（チャンネルごと）
+        private readonly List<ExPictureBoxSingle> Cams = new List<ExPictureBoxSingle>();
+        // AIボックス通信
+        private AIBoxFunc AIBox;
+        // 接続アラート（表示中のみ）
+        private FormConnectionAlert ConnAlert;
+
         public FormMain()
         {
             InitializeComponent();
@@ -43,6 +50,9 @@ namespace AIBoxCarNumViewer
                     ListViewEvent.Items.Insert(0, MakeEventItem(info));
                 }
                 ListViewEvent.EndUpdate();
+
+                CreateCams();
+                StartAIBox();
             }
             catch (Exception ex)
             {
@@ -58,6 +68,9 @@ namespace AIBoxCarNumViewer
                 AplSet.Xd.EventListViewColumnWidths = ListViewEvent.Columns.Cast<ColumnHeader>().Select(c => c.Width).ToList();
                 AplSet.Xd.FormMaximized = WindowState == FormWindowState.Maximized;
                 AplSet.SaveSetting();
+
+                AIBox?.Stop();
+                foreach (var cam in Cams) cam.Dispose();
             }
             catch (Exception ex)
             {
@@ -117,6 +130,134 @@ namespace AIBoxCarNumViewer
             {
                 CommonFunc.ShowErrMsgBox(ex, Text);
             }
+        }
+
+        private void ButtonAplSet_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                using (FormAplSet form = new FormAplSet())
+                {
+                    if (form.ShowDialog(this) != DialogResult.OK) return;
+                }
+                // 新しい設定でAIボックスに接続し直す
+                foreach (var cam in Cams)
+                {
+                    cam.DisconnectCameraAsync();
+                    cam.DoConnect = false;
+                }
+                StartAIBox();
+            }
+            catch (Exception ex)
+            {
+                CommonFunc.ShowErrMsgBox(ex, Text);
+            }
+        }
+
+        //###########################################################################################
+        // カメラ・AIボックス
+        //###########################################################################################
+
+        // チャンネル数分のカメラ映像を作成
+        private void CreateCams()
+        {
+            foreach (var cam in Cams) cam.Dispose();
+            Cams.Clear();
+            int count = AplSet.Mode4ch ? 4 : 8;
+            for (int i = 0; i < count; i++)
+            {
+                var cam = new ExPictureBoxSingle(i, Cam_DoubleClick) { DoConnect = false };
+                Cams.Add(cam);
+                PanelCam.Controls.Add(cam);
+            }
+            LayoutCams();
+        }
+
+        // 表示モード（1/4/8分割）に合わせて配置
+        private void LayoutCams()
+        {
+            var xd = AplSet.Xd;
+            if (xd.CamViewSelectIdx < 0 || xd.CamViewSelectIdx >= Cams.Count) xd.CamViewSelectIdx = 0;
+            int split = Math.Min(xd.CamViewMode == 1 ? 1 : xd.CamViewMode, Cams.Count);
+            int cols = split >= 8 ? 4 : split >= 4 ? 2 : 1;
+            int rows = Math.Max(1, split / cols);
+            int w = PanelCam.ClientSize.Width / cols, h = PanelCam.ClientSize.Height / rows;
+            for (int i = 0; i < Cams.Count; i++)
+            {
+                int pos = split == 1 ? (i == xd.CamViewSelectIdx ? 0 : -1) : (i < split ? i : -1);
+                Cams[i].Visible = pos >= 0;
+                if (pos >= 0) Cams[i].SetBounds(pos % cols * w, pos / cols * h, w - 2, h - 2);
+            }
+        }
+
+        private void PanelCam_Resize(object sender, EventArgs e)
+        {
+            try
+            {
+                LayoutCams();
+            }
+            catch (Exception ex)
+            {
+                CommonFunc.ErrLogWrite(ex);
+            }
+        }
+
+        // ダブルクリック：分割表示⇔そのカメラの単独表示
+        private void Cam_DoubleClick(object sender, EventArgs e)
+        {
+            try
+            {
+                var xd = AplSet.Xd;
+                if (xd.CamViewMode == 1)
+                {
+                    xd.CamViewMode = xd.CamViewSplitBack;
+                }
+                else
+                {
+                    xd.CamViewSplitBack = xd.CamViewMode;
+                    xd.CamViewMode = 1;
+                    xd.CamViewSelectIdx = ((ExPictureBoxCam)sender).Idx;
+                }
+                LayoutCams();
+                AplSet.SaveSetting();
+            }
+            catch (Exception ex)
+            {
+                CommonFunc.ShowErrMsgBox(ex, Text);
+            }
+        }
+
+        // AIボックス通信開始
+        private void StartAIBox()
+        {
+            AIBox?.Stop();
+            if (string.IsNullOrEmpty(AplSet.Xd.AIBox.IP)) return;
+            var box = new AIBoxFunc(AplSet.Xd.AIBox) { AddEventAction = AddEvent };
+            box.ConnectedAction = () => InvokeUI(AIBox_Connected);
+            box.DisconnectedAction = () => InvokeUI(AIBox_Disconnected);
+            AIBox = box;
+            box.Start();
+        }
+
+        // 接続：チャンネル数を合わせてカメラ接続
+        private void AIBox_Connected()
+        {
+            if (Cams.Count != (AplSet.Mode4ch ? 4 : 8)) CreateCams();
+            foreach (var cam in Cams)
+            {
+                if (cam.CameraConnect) continue;
+                cam.DoConnect = true;
+                cam.ConnectCam();
+            }
+        }
+
+        // 切断：接続アラート（表示中は重ねない）
+        private void AIBox_Disconnected()
+        {
+            if (ConnAlert != null) return;
+            ConnAlert = new FormConnectionAlert();
+            ConnAlert.OnFormClosedAction = () => ConnAlert = null;
+            ConnAlert.Show(this);
         }
 
         //###########################################################################################
