@@ -19,6 +19,9 @@ namespace AIBoxCarNumViewer
         private AIBoxFunc AIBox;
         // 接続アラート（表示中のみ）
         private FormConnectionAlert ConnAlert;
+        // 長時間滞在・在場クリアの確認
+        private readonly Timer TimerCheck = new Timer() { Interval = 10000 };
+        private bool Checking;
 
         public FormMain()
         {
@@ -53,6 +56,9 @@ namespace AIBoxCarNumViewer
 
                 CreateCams();
                 StartAIBox();
+
+                TimerCheck.Tick += TimerCheck_Tick;
+                TimerCheck.Start();
             }
             catch (Exception ex)
             {
@@ -69,6 +75,7 @@ namespace AIBoxCarNumViewer
                 AplSet.Xd.FormMaximized = WindowState == FormWindowState.Maximized;
                 AplSet.SaveSetting();
 
+                TimerCheck.Stop();
                 AIBox?.Stop();
                 foreach (var cam in Cams) cam.Dispose();
             }
@@ -273,6 +280,12 @@ namespace AIBoxCarNumViewer
             {
                 if (!await EventLog.SaveAsync(info, snapshot)) return;
                 InvokeUI(() => ListViewEvent.Items.Insert(0, MakeEventItem(info)));
+
+                // ゲート通過通知
+                foreach (var alert in AplSet.Xd.Alerts.Where(a => a.Type == AplSet.AlertType.GatePassed && MatchAlert(a, info)))
+                {
+                    RaiseAlert(alert, info, snapshot);
+                }
             }
             catch (Exception ex)
             {
@@ -304,6 +317,116 @@ namespace AIBoxCarNumViewer
             {
                 CommonFunc.ShowErrMsgBox(ex, Text);
             }
+        }
+
+        //###########################################################################################
+        // 通知
+        //###########################################################################################
+
+        /// <summary>
+        /// 通知の対象か（ゲート・種別が一致。「全て」は任意、「未登録」は登録車両なし）
+        /// </summary>
+        public static bool MatchAlert(AplSet.AlertSet alert, EventLog.LogInfo info)
+        {
+            if (alert.Type == AplSet.AlertType.GatePassed && alert.Gate != "全て" && alert.Gate != info.Gate) return false;
+            if (alert.Kind == "全て") return true;
+            if (alert.Kind == "未登録") return info.Car == null;
+            return info.Car != null && info.Car.Kind == alert.Kind;
+        }
+
+        // 通知（ダイアログ・HTTP・TCP）
+        private void RaiseAlert(AplSet.AlertSet alert, EventLog.LogInfo info, Bitmap snapshot)
+        {
+            if (alert.Dlg.Valid)
+            {
+                // 画像は通知画面が閉じる時に破棄するのでコピーを渡す
+                Bitmap copy = snapshot != null ? new Bitmap(snapshot) : null;
+                InvokeUI(() => new FormAlert(alert, info.Time, info.Car?.Kind ?? "未登録", info.Gate, info.GetNum(), copy).Show());
+            }
+            if (alert.Http.Valid) _ = HttpAlert.SendAlert(alert.Http, info, snapshot);
+            if (alert.Tcp.Valid) _ = TcpAlert.SendAlert(alert.Tcp, info);
+        }
+
+        /// <summary>
+        /// 長時間滞在通知の対象（滞在時間を超え、その通知をまだ出していない在場車両と通知の組）
+        /// </summary>
+        public static List<(AplSet.AlertSet alert, EventLog.LogInfo info)> GetLongStayAlerts(List<EventLog.LogInfo> stays, DateTime now)
+        {
+            var rslt = new List<(AplSet.AlertSet, EventLog.LogInfo)>();
+            foreach (var info in stays)
+            {
+                foreach (var alert in AplSet.Xd.Alerts.Where(a => a.Type == AplSet.AlertType.LongStay))
+                {
+                    if (MatchAlert(alert, info) && (now - info.Time).TotalSeconds >= alert.StaySeconds && !info.LongStayAlerted.Contains(alert.Name))
+                        rslt.Add((alert, info));
+                }
+            }
+            return rslt;
+        }
+
+        // 長時間滞在通知（通知した通知名を記録して保存）
+        public async Task CheckLongStay(DateTime now)
+        {
+            foreach (var (alert, info) in GetLongStayAlerts(EventLog.GetStayLogs(), now))
+            {
+                using (Bitmap snapshot = EventLog.GetSnapshot(info.Time, info.Gate))
+                {
+                    RaiseAlert(alert, info, snapshot);
+                }
+                info.LongStayAlerted.Add(alert.Name);
+                await EventLog.UpdateAsync(info);
+            }
+        }
+
+        /// <summary>
+        /// 在場クリアの実行時刻か（対象の曜日で設定時刻を過ぎ、今日の分が未実行）
+        /// </summary>
+        public static bool StayClearDue(AplSet.StayClearSet set, DateTime lastTime, DateTime now)
+        {
+            if (!set.Valid) return false;
+            var day = (AplSet.ScheduleDays)(1 << (int)now.DayOfWeek);
+            if (!set.EveryDay && (set.Days & day) == 0) return false;
+            DateTime at = now.Date + set.Time.TimeOfDay;
+            return now >= at && lastTime < at;
+        }
+
+        // 在場クリア：在場車両をすべて強制退場
+        public async Task CheckStayClear(DateTime now)
+        {
+            if (!StayClearDue(AplSet.Xd.StayClear, AplSet.Xd.StayClearLastTime, now)) return;
+            AplSet.Xd.StayClearLastTime = now;
+            AplSet.SaveSetting();
+            foreach (var stay in EventLog.GetStayLogs())
+            {
+                var info = new EventLog.LogInfo
+                {
+                    Time = DateTime.Now,
+                    Gate = "強制退場",
+                    Num = stay.GetNum(),
+                    Manually = true,
+                    UserReg = UserFunc.LoginUserID
+                };
+                info.Car = CarFunc.GetMatchedCar(info.GetNum());
+                await AddEvent(info, null);
+                // 記録ごとに日時（ファイル名）を変える
+                await Task.Delay(2);
+            }
+        }
+
+        private async void TimerCheck_Tick(object sender, EventArgs e)
+        {
+            if (Checking) return;
+            Checking = true;
+            try
+            {
+                await CheckLongStay(DateTime.Now);
+                await CheckStayClear(DateTime.Now);
+            }
+            catch (Exception ex)
+            {
+                CommonFunc.ErrLogWrite(ex);
+            }
+            Checking = false;
         }
 
         // UIスレッドで実行
