@@ -788,20 +788,25 @@ namespace AIBoxCarNumViewer
             bool inQuotes = false;
             string current = "";
 
+            char prev = '\0';
             foreach (char c in line)
             {
                 if (c == '"')
                 {
                     if ((current.Length == 0 || current.Last() != '\\'))
                     {
+                        // 引用符内の "" は " 1文字
+                        if (!inQuotes && prev == '"') current += c;
                         inQuotes = !inQuotes;
+                        prev = c;
                         continue;
                     }
                 }
+                prev = c;
 
                 if (c == ',' && !inQuotes)
                 {
-                    parts.Add(current.Replace("\"\"", "\""));
+                    parts.Add(current);
                     current = "";
                 }
                 else
@@ -810,7 +815,7 @@ namespace AIBoxCarNumViewer
                 }
             }
 
-            parts.Add(current.Replace("\"\"", "\""));
+            parts.Add(current);
             return parts.ToArray();
         }
     }
