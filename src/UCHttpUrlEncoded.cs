@@ -14,24 +14,29 @@ namespace AIBoxCarNumViewer
         // 名前と値（名前が空の行は除く）
         public List<AplSet.AlertHttpForm> Forms
         {
-            get
+            get { return ReadForms(GridForms); }
+            set { WriteForms(GridForms, value); }
+        }
+
+        // 名前と値の表の読み書き（UCHttpMultipartと共用）
+        internal static List<AplSet.AlertHttpForm> ReadForms(DataGridView grid)
+        {
+            grid.EndEdit();
+            var list = new List<AplSet.AlertHttpForm>();
+            foreach (DataGridViewRow row in grid.Rows)
             {
-                GridForms.EndEdit();
-                var list = new List<AplSet.AlertHttpForm>();
-                foreach (DataGridViewRow row in GridForms.Rows)
-                {
-                    if (row.IsNewRow) continue;
-                    string name = (row.Cells[0].Value as string ?? "").Trim();
-                    if (name.Length == 0) continue;
-                    list.Add(new AplSet.AlertHttpForm() { Name = name, Value = row.Cells[1].Value as string ?? "" });
-                }
-                return list;
+                if (row.IsNewRow) continue;
+                string name = (row.Cells[0].Value as string ?? "").Trim();
+                if (name.Length == 0) continue;
+                list.Add(new AplSet.AlertHttpForm() { Name = name, Value = row.Cells[1].Value as string ?? "" });
             }
-            set
-            {
-                GridForms.Rows.Clear();
-                foreach (var f in value ?? new List<AplSet.AlertHttpForm>()) GridForms.Rows.Add(f.Name, f.Value);
-            }
+            return list;
+        }
+
+        internal static void WriteForms(DataGridView grid, List<AplSet.AlertHttpForm> forms)
+        {
+            grid.Rows.Clear();
+            foreach (var f in forms ?? new List<AplSet.AlertHttpForm>()) grid.Rows.Add(f.Name, f.Value);
         }
     }
 }
