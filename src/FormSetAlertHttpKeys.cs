@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace AIBoxCarNumViewer
@@ -30,16 +31,8 @@ namespace AIBoxCarNumViewer
         {
             try
             {
-                GridKeys.EndEdit();
-                var list = new List<(string, string)>();
-                foreach (DataGridViewRow row in GridKeys.Rows)
-                {
-                    if (row.IsNewRow) continue;
-                    string name = (row.Cells[0].Value as string ?? "").Trim();
-                    if (name.Length == 0) continue; // 名前が空の行は除く
-                    list.Add((name, row.Cells[1].Value as string ?? ""));
-                }
-                Sets = list;
+                // 名前が空の行は除く
+                Sets = UCHttpUrlEncoded.ReadForms(GridKeys).Select(f => (f.Name, f.Value)).ToList();
                 DialogResult = DialogResult.OK;
             }
             catch (Exception ex)
