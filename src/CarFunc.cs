@@ -321,10 +321,11 @@ namespace AIBoxCarNumViewer
 				if(_Snapshot == null && SnapshotBytes != null)
 				{
 					using (MemoryStream ms = new MemoryStream(SnapshotBytes))
+					using (Bitmap bmp = new Bitmap(ms))
 					{
-						// Bitmap may keep reading from its source stream. Closing ms here relies
-						// on GDI+ having fully decoded the image already.
-						_Snapshot = new Bitmap(ms);
+						// Bitmap may keep reading from its source stream, so a copy that does not
+						// depend on ms is kept.
+						_Snapshot = new Bitmap(bmp);
 					}
 				}
 				return _Snapshot;

@@ -252,8 +252,8 @@ namespace AIBoxCarNumViewer
                                         }
                                         var minDir = listDir.OrderBy(d => d.Item2).FirstOrDefault();
                                         // FirstOrDefault returns a default tuple when no dated
-                                        // folder exists. The loop could then spin forever if the
-                                        // count is still above the maximum.
+                                        // folder exists. Nothing is left to delete then, so the
+                                        // loop ends even if the count is still above the maximum.
                                         if( minDir.Item1 != null || minDir.Item2 != default(DateTime))
                                         {
                                             var removed = Directory.GetFiles(minDir.Item1, "*.xml").Length;
@@ -262,6 +262,7 @@ namespace AIBoxCarNumViewer
                                             // counted.
                                             Interlocked.Add(ref CurrentLogCount, -removed);
                                         }
+                                        else break;
                                     }
                                 }
                                 catch(Exception ex)
@@ -360,7 +361,9 @@ namespace AIBoxCarNumViewer
                         {
                             var num1 = info.GetNum();
                             var num2 = logList[i2].GetNum();
-                            if (NumberFunc.Verify(num1, num2))
+                            // An entry no longer on site (i is past the list) already has its
+                            // history, so only an on-site entry is closed here.
+                            if (i < StayLogInfos.Count && NumberFunc.Verify(num1, num2))
                             {
                                 var saveNum = logList[i2].Car != null ? logList[i2].Car.Num : num2;
                                 var history = new StayHistory()

@@ -38,6 +38,16 @@ namespace AIBoxCarNumViewer
         volatile bool ProcNewFrameThreadStop = true;
         volatile bool ProcNewFrameThreadStopped = true;
         volatile bool FFmpgFileOpenThreadDone = true;
+        /// <summary>
+        /// The open thread of the latest pass. An older one that ends late leaves the shared result
+        /// alone, and the close of its pass waits for it.
+        /// </summary>
+        volatile Thread ThreadFFmpgFileOpen = null;
+        /// <summary>
+        /// Set by a disconnect and cleared by ConnectCam. A reconnect still waiting for the old
+        /// worker then starts no new one.
+        /// </summary>
+        volatile bool DisconnectRequested = false;
 
         public ExPictureBoxSingle(int idx, EventHandler evt) : base(idx, evt)
         {
@@ -58,6 +68,7 @@ namespace AIBoxCarNumViewer
             // The channel path is 1-based: Idx 0 opens /live/ch1.
             this.FFMpegFile = $"rtsp://{AplSet.Xd.AIBox.User}:{AplSet.Xd.AIBox.Pass}@{AplSet.Xd.AIBox.IP}:{AplSet.Xd.AIBox.RtspPort}/live/ch{Idx + 1}";
             // Must be set before ConnectCameraAsync, which returns at once while it is false.
+            DisconnectRequested = false;
             CameraConnect = true;
             ConnectCameraAsync();
         }
@@ -124,6 +135,7 @@ namespace AIBoxCarNumViewer
 
                 // Clearing this first ends any first-frame wait loop still running.
                 CameraConnect = false;
+                DisconnectRequested = true;
 
                 await Task.Run(() =>
                 {
@@ -170,6 +182,8 @@ namespace AIBoxCarNumViewer
                     ThreadProcNewFrame = null;
                 });
 
+                // 待つ間に切断された場合は再接続しない
+                if (DisconnectRequested) return;
                 CameraConnect = true;
 
                 GotFirstFrame = false;
@@ -206,6 +220,8 @@ namespace AIBoxCarNumViewer
         {
             // Must be cleared before Start; otherwise the do-while makes one pass and exits.
             ProcNewFrameThreadStop = false;
+            // Cleared here, not only in the thread, so a disconnect right after Start waits for it.
+            ProcNewFrameThreadStopped = false;
             ThreadProcNewFrame = new Thread(ProcNewFrameThread);
             ThreadProcNewFrame.Name = "ProcNewFrameThread";
             // Lowest priority so frame copying yields to the UI thread.
@@ -220,9 +236,11 @@ namespace AIBoxCarNumViewer
         private void FFmpgFileOpenThread(object arg)
         {
             // Runs OpenFile on its own thread so the worker can give up on it after 10 s. The
-            // result is stored before Done is set.
+            // result is stored before Done is set, and only by the open thread of the latest pass.
             var ffmpeg = (FFMpegFunc)arg;
-            FFmpgFileOpenThreadRet = ffmpeg.OpenFile(FFMpegFile);
+            int ret = ffmpeg.OpenFile(FFMpegFile);
+            if (Thread.CurrentThread != ThreadFFmpgFileOpen) return;
+            FFmpgFileOpenThreadRet = ret;
             FFmpgFileOpenThreadDone = true;
         }
 
@@ -283,7 +301,7 @@ namespace AIBoxCarNumViewer
                     // Openファイル
                     if (ret == 0)
                     {
-                        Thread thread = new Thread(FFmpgFileOpenThread);
+                        Thread thread = ThreadFFmpgFileOpen = new Thread(FFmpgFileOpenThread);
                         thread.Name = "FFmpgFileOpenThread";
                         FFmpgFileOpenThreadDone = false;
                         // Preset to -1 so an open that has not finished by the timeout or stop is
@@ -455,6 +473,9 @@ namespace AIBoxCarNumViewer
                                             CommonFunc.DebugWrite(ex);
                                         }
                                     }
+                                    // Also freed here for when it was not shown (stop requested, or the
+                                    // control is gone). A second Dispose does nothing.
+                                    bmp.Dispose();
                                 }
 
                                 // Cleared only after the frame is used, so the next decoded frame
@@ -475,8 +496,9 @@ namespace AIBoxCarNumViewer
                         }
                     }
 
-                    // ファイルクローズ～メモリ破棄
-                    new Thread(FFmpgFileCloseThread) { Name = "FFmpgFileCloseThread" }.Start(ffmpeg);
+                    // ファイルクローズ～メモリ破棄（タイムアウトしたオープンはその終了を待ってから）
+                    var openThread = ThreadFFmpgFileOpen;
+                    new Thread(arg => { openThread?.Join(); FFmpgFileCloseThread(arg); }) { Name = "FFmpgFileCloseThread" }.Start(ffmpeg);
 
                     // After a failure, waits 5 s before retrying. It checks the stop flag every
                     // 100 ms so a stop is not held up.

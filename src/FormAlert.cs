@@ -144,6 +144,9 @@ namespace AIBoxCarNumViewer
                 }
 
                 StopNAudio();
+
+                // 手動で閉じたときもカウントダウンを止める
+                TimerClose?.Dispose();
             }
             catch (Exception ex)
             {

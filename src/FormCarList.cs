@@ -522,9 +522,9 @@ namespace AIBoxCarNumViewer
                 // 1セルの値を取得する
                 String GetCellValue(Cell cell)
                 {
-                    // A missing cell yields null, which the required-field checks below treat as
-                    // blank.
-                    if (cell == null) return null!;
+                    // A missing cell yields an empty value, which the required-field checks below
+                    // treat as blank.
+                    if (cell == null) return "";
 
                     var value = cell.InnerText;
                     // For a shared-string cell, the cell text is an index into the workbook's
@@ -568,10 +568,18 @@ namespace AIBoxCarNumViewer
                     {
                         // 該当行のセル一覧を取得
                         CarInfo import = new CarInfo();
-                        // Values are taken by position in the row's cell list: 0 ID, 1 region, 2
-                        // class, 3 kana, 4 serial, 5 kind, 6 company, 7 name, 8 note. This is the
-                        // same order export writes.
-                        List<Cell> cells = row.Elements<Cell>().ToList();
+                        // Values are taken by column: 0 ID, 1 region, 2 class, 3 kana, 4 serial,
+                        // 5 kind, 6 company, 7 name, 8 note. This is the same order export writes.
+                        // A blank cell may be left out of the row, so each cell is placed at the
+                        // column of its reference (A is 0).
+                        List<Cell> cells = new List<Cell>();
+                        foreach (Cell cell in row.Elements<Cell>())
+                        {
+                            string colName = new string((cell.CellReference?.Value ?? "").TakeWhile(char.IsLetter).ToArray());
+                            int col = colName.Length == 0 ? cells.Count : colName.Aggregate(0, (n, ch) => n * 26 + ch - 'A' + 1) - 1;
+                            while (cells.Count < col) cells.Add(null!);
+                            cells.Add(cell);
+                        }
 
                         // 名前（必須）
                         import.Name = GetCellValue(cells.ElementAtOrDefault(7))!;
@@ -630,8 +638,10 @@ namespace AIBoxCarNumViewer
                         if (images.TryGetValue((int)row.RowIndex!.Value - 1, out byte[]? imageBin))
                         {
                             using (MemoryStream image = new MemoryStream(imageBin))
+                            using (Bitmap picture = new Bitmap(image))
                             {
-                                import.Snapshot = new Bitmap(image);
+                                // A copy, so the snapshot does not depend on the closed stream.
+                                import.Snapshot = new Bitmap(picture);
                             }
                         }
 

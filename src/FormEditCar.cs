@@ -218,8 +218,11 @@ namespace AIBoxCarNumViewer
                     // ダイアログ表示
                     if(f.ShowDialog().Equals(DialogResult.OK))
                     {
-                        // 選択した画像を読み込む
-                        PictureMain.Image = new System.Drawing.Bitmap(f.FileName);
+                        // 選択した画像を読み込む（コピーを表示してファイルを開いたままにしない）
+                        using (var picture = new System.Drawing.Bitmap(f.FileName))
+                        {
+                            PictureMain.Image = new System.Drawing.Bitmap(picture);
+                        }
                     }
                 }
             }

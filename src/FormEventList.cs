@@ -426,7 +426,9 @@ namespace AIBoxCarNumViewer
                     // 認識ナンバーパネル
                     UcNum.Set(info.Num, info.NumChanged);
 
-                    // スナップショット
+                    // スナップショット（前の画像は破棄）
+                    PictureRcgSnapshot.Image?.Dispose();
+                    PictureRcgNumber.Image?.Dispose();
                     Bitmap bmpSnap = EventLog.GetSnapshot(info.Time, info.Gate);
                     PictureRcgSnapshot.Image = bmpSnap;
 
@@ -447,6 +449,8 @@ namespace AIBoxCarNumViewer
                     UcNum.Clear();
 
                     // スナップショット
+                    PictureRcgSnapshot.Image?.Dispose();
+                    PictureRcgNumber.Image?.Dispose();
                     PictureRcgSnapshot.Image = PictureRcgNumber.Image = null;
 
                     // ボタン表示制御
@@ -462,18 +466,18 @@ namespace AIBoxCarNumViewer
         }
 
         // 追加ボタン
-        private void ButtonAdd_Click(object sender, EventArgs e)
+        private async void ButtonAdd_Click(object sender, EventArgs e)
         {
             try
             {
                 using (FormAddEvent form = new FormAddEvent())
                 {
-                    // The Task returned by AddEventAction is not awaited. The message and reload
-                    // below run as soon as the handler returns its Task.
+                    // The message and reload below wait until AddEventAction has stored the
+                    // event, and its faults reach the catch.
                     if (form.ShowDialog().Equals(DialogResult.OK))
                     {
                         // イベント登録
-                        AddEventAction?.Invoke(form.Info, null);
+                        await (AddEventAction?.Invoke(form.Info, null) ?? Task.CompletedTask);
 
                         // 追加メッセージ
                         MessageBox.Show("イベントを登録しました。", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -531,6 +535,8 @@ namespace AIBoxCarNumViewer
                 Bitmap bmpSnap = EventLog.GetSnapshot(info.Time, info.Gate);
                 Bitmap bmpNum = EventLog.GetNumBmp(bmpSnap, info.ObjRect);
 
+                using (bmpSnap)
+                using (bmpNum)
                 using (FormEditNum form = new FormEditNum(numInfo, bmpSnap, bmpNum))
                 {
                     if (form.ShowDialog().Equals(DialogResult.OK))

@@ -529,7 +529,7 @@ namespace AIBoxCarNumViewer
             // TextHttpUrl
             // 
             this.TextHttpUrl.Location = new System.Drawing.Point(215, 56);
-            this.TextHttpUrl.MaxLength = 50;
+            this.TextHttpUrl.MaxLength = 2000;
             this.TextHttpUrl.Name = "TextHttpUrl";
             this.TextHttpUrl.Size = new System.Drawing.Size(337, 25);
             this.TextHttpUrl.TabIndex = 3;

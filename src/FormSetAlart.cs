@@ -167,6 +167,9 @@ namespace AIBoxCarNumViewer
                     TextMsg.Text = Alart.Dlg.Msg;
                     CheckHttp.Checked = Alart.Http.Valid;
                     ComboHttpMethod.SelectedIndex = (int)Alart.Http.Method;
+                    // Set before the URL text is filled, so the scheme handler sees an empty box
+                    // and the leave handler keeps a saved https URL.
+                    ComboHttpUrl.SelectedIndex = (Alart.Http.Url.StartsWith("https://", StringComparison.OrdinalIgnoreCase) == true ? 1 : 0);
                     TextHttpUrl.Text = Alart.Http.Url;
                     ComboHttpAuth.SelectedIndex = (int)Alart.Http.Auth;
                     TextHttpUser.Text = Alart.Http.User;
@@ -636,6 +639,8 @@ namespace AIBoxCarNumViewer
             {
                 ctrl.Enabled = true;
             }
+            // The dialog group follows its check box again.
+            GroupDlg.Enabled = CheckDlg.Checked;
         }
 
         /// <summary>

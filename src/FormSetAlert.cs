@@ -746,6 +746,7 @@ namespace AIBoxCarNumViewer
                 // HTTP test passes no plate data.
                 if (UcHttpMulti.Snapshot) img = new Bitmap(Resources.car_sample);
                 var (success, status) = await HttpAlert.SendAlert(data, null, img);
+                img?.Dispose();
                 MessageBox.Show((success ? $"送信成功\r\nHTTP {(int)status} {status}" :
                     $"送信失敗\r\nHTTP {(int)status} {status}"), this.Text,
                     MessageBoxButtons.OK, (success ? MessageBoxIcon.Information : MessageBoxIcon.Warning));

@@ -272,6 +272,8 @@ namespace AIBoxCarNumViewer
                     // UcNum.Info is read later by the history and registration buttons, so they
                     // act on the number shown here.
                     UcNum.Set(info.Num, info.NumChanged);
+                    PictureRcgSnapshot.Image?.Dispose();
+                    PictureRcgNumber.Image?.Dispose();
                     var snapshot = EventLog.GetSnapshot(info.Time, info.Gate);
                     PictureRcgSnapshot.Image = snapshot;
                     PictureRcgNumber.Image = EventLog.GetNumBmp(snapshot, info.ObjRect);
@@ -284,6 +286,8 @@ namespace AIBoxCarNumViewer
                 {
                     LabelRcgNumInfo.Text = "";
                     UcNum.Clear();
+                    PictureRcgSnapshot.Image?.Dispose();
+                    PictureRcgNumber.Image?.Dispose();
                     PictureRcgNumber.Image = PictureRcgSnapshot.Image = null;
                     ButtonHistory.Visible = false;
                     ButtonNumEdit.Visible = false;
@@ -332,6 +336,8 @@ namespace AIBoxCarNumViewer
                 var snapshot = EventLog.GetSnapshot(info.Time, info.Gate);
                 var numBmp = EventLog.GetNumBmp(snapshot, info.ObjRect);
 
+                using (snapshot)
+                using (numBmp)
                 using (var frm = new FormEditNum(num, snapshot, numBmp))
                     if (frm.ShowDialog().Equals(DialogResult.OK))
                     {
@@ -392,13 +398,14 @@ namespace AIBoxCarNumViewer
             }
         }
 
-        private void ButtonExit_Click(object sender, EventArgs e)
+        private async void ButtonExit_Click(object sender, EventArgs e)
         {
             try
             {
                 if (MessageBox.Show("選択された車両を強制退場させます。\r\nよろしいですか？", Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question).Equals(DialogResult.Yes))
                 {
-                    foreach (ListViewItem item in ListViewEvent.SelectedItems)
+                    // A copy, because the selection may change while each exit is awaited.
+                    foreach (ListViewItem item in ListViewEvent.SelectedItems.Cast<ListViewItem>().ToList())
                     {
                         // A forced exit is logged as a new manual record under the gate name
                         // "強制退場", using the row's current number.
@@ -413,10 +420,9 @@ namespace AIBoxCarNumViewer
                         // The car is matched again from the number at exit time, not copied from
                         // the listed row.
                         info.Car = CarFunc.GetMatchedCar(info.GetNum());
-                        // No snapshot exists for a forced exit. The returned Task is not awaited,
-                        // so the loop moves on before any asynchronous work ends, and faults
-                        // inside that Task do not reach the catch below.
-                        AddEventAction?.Invoke(info, null);
+                        // No snapshot exists for a forced exit. Each exit is stored before the
+                        // next, and faults inside the Task reach the catch below.
+                        await (AddEventAction?.Invoke(info, null) ?? Task.CompletedTask);
                         // Each record is stamped with DateTime.Now when created; the pause spaces
                         // consecutive records apart.
                         System.Threading.Thread.Sleep(1);

@@ -21,6 +21,8 @@ namespace AIBoxCarNumViewer
                     // ms.
                     if (await Task.WhenAny(connectTask, Task.Delay(5000)) != connectTask)
                         return (false, "TCP Send Timeout.");
+                    // A refused or unreachable host faults the task: its error is reported.
+                    await connectTask;
                     using (var stream = client.GetStream())
                     {
                         string msg = "";

@@ -64,9 +64,12 @@ namespace AIBoxCarNumViewer.Tests
                 {
                     new[] { "00000001", "東京", "300", "あ", "1234", "社用車", "株式会社A", "山田太郎", "1行目" },
                     new[] { "00000002", "横浜", "500", "い", "0", "来客", "B商事", "佐藤花子", "2行目" },
+                    // 空の会社セルは行に書かれない
+                    new[] { "00000003", "札幌", "100", "う", "7", "来客", "", "鈴木一郎", "3行目" },
                 };
                 for (int r = 0; r < rows.Length; r++)
-                    for (int c = 0; c < rows[r].Length; c++) ws.Cell(r + 2, c + 1).Value = rows[r][c];
+                    for (int c = 0; c < rows[r].Length; c++)
+                        if (rows[r][c] != "") ws.Cell(r + 2, c + 1).Value = rows[r][c];
                 using (var bmp = Picture(60, 20))
                 using (var ms = new MemoryStream())
                 {
@@ -80,13 +83,15 @@ namespace AIBoxCarNumViewer.Tests
             List<CarInfo> cars;
             using (var form = new FormCarList()) cars = form.ImportCars(file);
 
-            Assert.Equal(2, cars.Count);
+            Assert.Equal(3, cars.Count);
             Assert.Equal(("00000001", "東京 300 あ 1234", "社用車", "株式会社A", "山田太郎", "1行目"),
                 (cars[0].Id, cars[0].Num.StrNum, cars[0].Kind, cars[0].Company, cars[0].Name, cars[0].Note));
             Assert.Null(cars[0].Snapshot);
             Assert.Equal(("00000002", "横浜 500 い 0", "佐藤花子"), (cars[1].Id, cars[1].Num.StrNum, cars[1].Name));
             Assert.Equal(new Size(60, 20), cars[1].Snapshot.Size);
             Assert.True(cars[1].TmReg > DateTime.Now.AddMinutes(-1) && cars[1].TmReg == cars[1].TmUp);
+            Assert.Equal(("00000003", "札幌 100 う 7", "", "鈴木一郎", "3行目"),
+                (cars[2].Id, cars[2].Num.StrNum, cars[2].Company, cars[2].Name, cars[2].Note));
         }
 
         [Fact]

@@ -69,6 +69,14 @@ namespace AIBoxCarNumViewer.Tests
             Assert.True(Directory.Exists(DayDir(day2)));
             await Save(day2.AddDays(2), false, "出口", Num("", "", "", 5));
             Assert.False(Directory.Exists(DayDir(day2)));
+
+            // 消す日付フォルダがなくなっても保存は終わり、次の保存も待たされない
+            AplSet.Xd.EventLogMax = 0;
+            foreach (var n in new[] { 6, 7 })
+            {
+                var save = Save(day2.AddDays(n - 3), false, "出口", Num("", "", "", n));
+                Assert.Same(save, await Task.WhenAny(save, Task.Delay(10000)));
+            }
         }
 
         [Fact]

@@ -40,6 +40,8 @@ namespace AIBoxCarNumViewer.Tests
                 Assert.Single(EventLog.GetStayLogs());
 
                 form.ChangeEvent(entry, right);
+                // 退場済みの入場をもう一度訂正しても履歴は増えない
+                form.ChangeEvent(entry, right);
             }
             Assert.Empty(EventLog.GetStayLogs());
             Assert.Single(EventLog.LoadStayHistory(right));
