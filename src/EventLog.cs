@@ -24,14 +24,14 @@ namespace AIBoxCarNumViewer
     {
         private static readonly string DirEvent = Application.StartupPath + @"\Log\Event";
         /// <summary>
-        /// Not used by the code shown here; saves and updates are serialized through
-        /// EventLogSaveSemapore.
+        /// Not used; saves and updates are serialized through
+        /// EventLogSaveSemaphore.
         /// </summary>
-        private static readonly SemaphoreSlim SaveSemapore = new SemaphoreSlim(1, 1);
-        private static readonly SemaphoreSlim EventLogSaveSemapore = new SemaphoreSlim(1, 1);
+        private static readonly SemaphoreSlim SaveSemaphore = new SemaphoreSlim(1, 1);
+        private static readonly SemaphoreSlim EventLogSaveSemaphore = new SemaphoreSlim(1, 1);
         /// <summary>
         /// Guards the oldest-day purge against re-entry; it is only read and written while
-        /// EventLogSaveSemapore is held.
+        /// EventLogSaveSemaphore is held.
         /// </summary>
         private static bool EventLogMaxChecking = false;
 
@@ -130,7 +130,7 @@ namespace AIBoxCarNumViewer
         {
             // Only one save or update runs at a time, so the purge and the file writes never
             // overlap.
-            await EventLogSaveSemapore.WaitAsync();
+            await EventLogSaveSemaphore.WaitAsync();
             try
             {
                 Bitmap saveBmp = null;
@@ -288,7 +288,7 @@ namespace AIBoxCarNumViewer
             }
             finally
             {
-                EventLogSaveSemapore.Release();
+                EventLogSaveSemaphore.Release();
             }
         }
 
@@ -298,7 +298,7 @@ namespace AIBoxCarNumViewer
         /// </summary>
         public static async Task UpdateAsync(LogInfo info)
         {
-            await EventLogSaveSemapore.WaitAsync();
+            await EventLogSaveSemaphore.WaitAsync();
             try { 
                 var strFile = GetEventFileName(info.Time, info.Gate);
                 lock (StayLogLock)
@@ -326,7 +326,7 @@ namespace AIBoxCarNumViewer
             }
             finally
             {
-                EventLogSaveSemapore.Release();
+                EventLogSaveSemaphore.Release();
             }
         }
 

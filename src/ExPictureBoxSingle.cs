@@ -16,7 +16,7 @@ namespace AIBoxCarNumViewer
     public class ExPictureBoxSingle : ExPictureBoxCam
     {
         Thread ThreadProcNewFrame = null;
-        int FFmpgFileOpenThreadRet = 0;
+        int FFMpegFileOpenThreadRet = 0;
         /// <summary>
         /// Set by the worker thread and polled by the connect and reconnect wait loops.
         /// </summary>
@@ -37,12 +37,12 @@ namespace AIBoxCarNumViewer
         /// </summary>
         volatile bool ProcNewFrameThreadStop = true;
         volatile bool ProcNewFrameThreadStopped = true;
-        volatile bool FFmpgFileOpenThreadDone = true;
+        volatile bool FFMpegFileOpenThreadDone = true;
         /// <summary>
         /// The open thread of the latest pass. An older one that ends late leaves the shared result
         /// alone, and the close of its pass waits for it.
         /// </summary>
-        volatile Thread ThreadFFmpgFileOpen = null;
+        volatile Thread ThreadFFMpegFileOpen = null;
         /// <summary>
         /// Set by a disconnect and cleared by ConnectCam. A reconnect still waiting for the old
         /// worker then starts no new one.
@@ -233,22 +233,22 @@ namespace AIBoxCarNumViewer
         /// FFMpegファイルオープンスレッド
         /// </summary>
         /// <param name="arg"></param>
-        private void FFmpgFileOpenThread(object arg)
+        private void FFMpegFileOpenThread(object arg)
         {
             // Runs OpenFile on its own thread so the worker can give up on it after 10 s. The
             // result is stored before Done is set, and only by the open thread of the latest pass.
             var ffmpeg = (FFMpegFunc)arg;
             int ret = ffmpeg.OpenFile(FFMpegFile);
-            if (Thread.CurrentThread != ThreadFFmpgFileOpen) return;
-            FFmpgFileOpenThreadRet = ret;
-            FFmpgFileOpenThreadDone = true;
+            if (Thread.CurrentThread != ThreadFFMpegFileOpen) return;
+            FFMpegFileOpenThreadRet = ret;
+            FFMpegFileOpenThreadDone = true;
         }
 
         /// <summary>
         /// FFMpegファイルクローズスレッド
         /// </summary>
         /// <param name="arg"></param>
-        private void FFmpgFileCloseThread(object arg)
+        private void FFMpegFileCloseThread(object arg)
         {
             var ffmpeg = (FFMpegFunc)arg;
             while (ffmpeg.ThreadStopped == false)
@@ -301,15 +301,15 @@ namespace AIBoxCarNumViewer
                     // Openファイル
                     if (ret == 0)
                     {
-                        Thread thread = ThreadFFmpgFileOpen = new Thread(FFmpgFileOpenThread);
-                        thread.Name = "FFmpgFileOpenThread";
-                        FFmpgFileOpenThreadDone = false;
+                        Thread thread = ThreadFFMpegFileOpen = new Thread(FFMpegFileOpenThread);
+                        thread.Name = "FFMpegFileOpenThread";
+                        FFMpegFileOpenThreadDone = false;
                         // Preset to -1 so an open that has not finished by the timeout or stop is
                         // reported as -1.
-                        FFmpgFileOpenThreadRet = -1;
+                        FFMpegFileOpenThreadRet = -1;
                         thread.Start(ffmpeg);
                         var dtStart = DateTime.Now;
-                        while (FFmpgFileOpenThreadDone == false && ProcNewFrameThreadStop == false)
+                        while (FFMpegFileOpenThreadDone == false && ProcNewFrameThreadStop == false)
                         {
                             // On timeout the open thread is left running. ret is then re-read from
                             // the shared field below.
@@ -320,7 +320,7 @@ namespace AIBoxCarNumViewer
                             }
                             Thread.Sleep(100);
                         }
-                        ret = FFmpgFileOpenThreadRet;
+                        ret = FFMpegFileOpenThreadRet;
                         if (ret != 0)
                         {
                             if (ret == -1)
@@ -497,8 +497,8 @@ namespace AIBoxCarNumViewer
                     }
 
                     // ファイルクローズ～メモリ破棄（タイムアウトしたオープンはその終了を待ってから）
-                    var openThread = ThreadFFmpgFileOpen;
-                    new Thread(arg => { openThread?.Join(); FFmpgFileCloseThread(arg); }) { Name = "FFmpgFileCloseThread" }.Start(ffmpeg);
+                    var openThread = ThreadFFMpegFileOpen;
+                    new Thread(arg => { openThread?.Join(); FFMpegFileCloseThread(arg); }) { Name = "FFMpegFileCloseThread" }.Start(ffmpeg);
 
                     // After a failure, waits 5 s before retrying. It checks the stop flag every
                     // 100 ms so a stop is not held up.

@@ -365,7 +365,7 @@ namespace AIBoxCarNumViewer
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "車両管理";
-            this.Load += new System.EventHandler(this.FormCarSet_Load);
+            this.Load += new System.EventHandler(this.FormCarList_Load);
             this.GroupFilter.ResumeLayout(false);
             this.GroupFilter.PerformLayout();
             this.ResumeLayout(false);

@@ -53,7 +53,7 @@ namespace AIBoxCarNumViewer
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void FormCarSet_Load(object sender, EventArgs e)
+        private void FormCarList_Load(object sender, EventArgs e)
         {
             try
             {

@@ -149,7 +149,7 @@ namespace AIBoxCarNumViewer
 
             // イベントリスト
             ListViewEvent.Columns.Add("日時", 140);
-            // Column order must match the SubItems order in UpdateEvetList. Both exports take
+            // Column order must match the SubItems order in UpdateEventList. Both exports take
             // headers from these columns and values from SubItems by position.
             ListViewEvent.Columns.Add("入退場", 50);
             ListViewEvent.Columns.Add("ゲート", 100);
@@ -374,7 +374,7 @@ namespace AIBoxCarNumViewer
                 }).ToList();
 
                 // リスト更新
-                UpdateEvetList(infos);
+                UpdateEventList(infos);
 
                 // 件数表示
                 LabelCount.Text = string.Format("{0}件", ListViewEvent.Items.Count);
@@ -859,7 +859,7 @@ namespace AIBoxCarNumViewer
         #region メソッド
 
         // イベントリスト更新
-        private void UpdateEvetList(List<EventLog.LogInfo> infos)
+        private void UpdateEventList(List<EventLog.LogInfo> infos)
         {
             try
             {

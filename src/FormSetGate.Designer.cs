@@ -175,7 +175,7 @@ namespace AIBoxCarNumViewer
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "入退場設定";
-            this.Load += new System.EventHandler(this.FormEnterSet_Load);
+            this.Load += new System.EventHandler(this.FormSetGate_Load);
             ((System.ComponentModel.ISupportInitialize)(this.NumCh)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -28,7 +28,7 @@ namespace AIBoxCarNumViewer
             Text = "ゲート設定" + (ModeAdd ? "追加" : "編集");
         }
 
-        private void FormEnterSet_Load(object sender, EventArgs e)
+        private void FormSetGate_Load(object sender, EventArgs e)
         {
             try
             {

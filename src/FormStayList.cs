@@ -231,7 +231,7 @@ namespace AIBoxCarNumViewer
                         infos.RemoveAt(i);
                     }
                 }
-                UpdateEvetList(infos);
+                UpdateEventList(infos);
                 LabelCount.Text = $"{ListViewEvent.Items.Count}件";
             }
             catch (Exception ex)
@@ -441,7 +441,7 @@ namespace AIBoxCarNumViewer
         /// <summary>
         /// Rebuilds the rows from infos in the given order and tags each row with its LogInfo.
         /// </summary>
-        private void UpdateEvetList(List<EventLog.LogInfo> infos)
+        private void UpdateEventList(List<EventLog.LogInfo> infos)
         {
             try
             {
