@@ -356,8 +356,8 @@ namespace AIBoxCarNumViewer
         public static bool CheckMac(string mac)
         {
             // This is false unless both the given and the stored address parse.
-            if (MacToNum(mac, out ulong num1) && MacToNum(Xd.AIBox.Mac, out ulong num2))
-                return num1.Equals(num2);
+            if (MacToNum(mac, out ulong givenMac) && MacToNum(Xd.AIBox.Mac, out ulong storedMac))
+                return givenMac.Equals(storedMac);
             return false;
         }
         static bool MacToNum(string mac, out ulong num)

@@ -202,14 +202,14 @@ namespace AIBoxCarNumViewer
                                     // appended in arrival order.
                                     for (int i = 0; i < StayLogInfos.Count; i++)
                                     {
-                                        var num1 = info.GetNum();
-                                        var num2 = StayLogInfos[i].GetNum();
-                                        if (NumberFunc.Verify(num1, num2))
+                                        var exitNum = info.GetNum();
+                                        var stayNum = StayLogInfos[i].GetNum();
+                                        if (NumberFunc.Verify(exitNum, stayNum))
                                         {
                                             // The history file is keyed by the registered car's
                                             // plate when one is matched, so corrected readings
                                             // land in the same file.
-                                            var saveNum = info.Car != null ? info.Car.Num : num1;
+                                            var saveNum = info.Car != null ? info.Car.Num : exitNum;
                                             var history = new StayHistory()
                                             {
                                                 TmEnter = StayLogInfos[i].Time,
@@ -359,13 +359,13 @@ namespace AIBoxCarNumViewer
                         logList = logList.Where(info2 => !info2.Enter).ToList();
                         for (int i2 = 0; i2 < logList.Count; i2++)
                         {
-                            var num1 = info.GetNum();
-                            var num2 = logList[i2].GetNum();
+                            var enterNum = info.GetNum();
+                            var exitNum = logList[i2].GetNum();
                             // An entry no longer on site (i is past the list) already has its
                             // history, so only an on-site entry is closed here.
-                            if (i < StayLogInfos.Count && NumberFunc.Verify(num1, num2))
+                            if (i < StayLogInfos.Count && NumberFunc.Verify(enterNum, exitNum))
                             {
-                                var saveNum = logList[i2].Car != null ? logList[i2].Car.Num : num2;
+                                var saveNum = logList[i2].Car != null ? logList[i2].Car.Num : exitNum;
                                 var history = new StayHistory()
                                 {
                                     TmEnter = info.Time,
@@ -386,11 +386,11 @@ namespace AIBoxCarNumViewer
                     {
                         for (int i = 0; i < StayLogInfos.Count; i++)
                         {
-                            var num1 = info.GetNum();
-                            var num2 = StayLogInfos[i].GetNum();
-                            if (NumberFunc.Verify(num1, num2))
+                            var exitNum = info.GetNum();
+                            var stayNum = StayLogInfos[i].GetNum();
+                            if (NumberFunc.Verify(exitNum, stayNum))
                             {
-                                var saveNum = info.Car != null ? info.Car.Num : num1;
+                                var saveNum = info.Car != null ? info.Car.Num : exitNum;
                                 var history = new StayHistory()
                                 {
                                     TmEnter = StayLogInfos[i].Time,
@@ -521,11 +521,11 @@ namespace AIBoxCarNumViewer
             foreach (var d in Directory.GetDirectories(DirEvent))
             {
                 var dirname = Path.GetFileName(d);
-                if( rexp.IsMatch(dirname) && DateTime.TryParseExact(dirname, "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out var dir))
+                if( rexp.IsMatch(dirname) && DateTime.TryParseExact(dirname, "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out var dirDate))
                 {
-                    if( dAll || ( dir.Date >= dStart.Date && dir.Date <= dEnd.Date) )
+                    if( dAll || ( dirDate.Date >= dStart.Date && dirDate.Date <= dEnd.Date) )
                     {
-                        listDir.Add((d, dir));
+                        listDir.Add((d, dirDate));
                     }
                 }
             }

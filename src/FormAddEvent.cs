@@ -20,9 +20,9 @@ namespace AIBoxCarNumViewer
             InitializeComponent();
             // Clears the designer's sample plate text so every field starts empty.
             TextKana.Text = TextSerial.Text = TextClass.Text = TextRegion.Text = "";
-            foreach (var value in AplSet.Xd.Gates)
+            foreach (var gate in AplSet.Xd.Gates)
             {
-                ComboGate.Items.Add(value.Name);
+                ComboGate.Items.Add(gate.Name);
             }
             // Selecting the first gate keeps ComboGate.Text non-empty whenever any gate exists.
             if (0 < ComboGate.Items.Count) ComboGate.SelectedIndex = 0;

@@ -61,11 +61,11 @@ namespace AIBoxCarNumViewer
                 // メッセージラベルを縦中央に配置
                 LabelMsg.Left = (Width - LabelMsg.Width) / 2;
                 // 41 is the label's designer height. The form grows by the message's extra height
-                // and moves up by half of it to stay centred. A 123-high label gives tmp 82:
+                // and moves up by half of it to stay centred. A 123-high label gives extraHeight 82:
                 // Height +82, Top -41.
-                int tmp = LabelMsg.Height - 41;
-                Height += tmp;
-                Top -= (tmp / 2);
+                int extraHeight = LabelMsg.Height - 41;
+                Height += extraHeight;
+                Top -= (extraHeight / 2);
 
                 if (Sound == true)
                 {

@@ -537,10 +537,10 @@ namespace AIBoxCarNumViewer
                         if (sst != null && tableIndex < sst.Count())
                         {
                             var stringItem = sst.ElementAt(tableIndex);
-                            var item = stringItem.Elements<Run>();
-                            if (item != null && item.Any())
+                            var runs = stringItem.Elements<Run>();
+                            if (runs != null && runs.Any())
                             {
-                                value = string.Concat(item.Select(ri => ri.Text?.Text ?? ""));
+                                value = string.Concat(runs.Select(run => run.Text?.Text ?? ""));
                             }
                             else
                             {

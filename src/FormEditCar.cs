@@ -154,7 +154,7 @@ namespace AIBoxCarNumViewer
                     //----------
                     // 登録時：ID生成
                     //----------
-                    int id = CarFunc.Cars
+                    int maxId = CarFunc.Cars
                         // 数値変換できるものだけ
                         .Where(c => { int i; return int.TryParse(c.Id, out i); })
                         // 数値
@@ -164,7 +164,7 @@ namespace AIBoxCarNumViewer
                     // The new ID is the largest numeric ID plus one, padded to 8 digits.
                     // Non-numeric IDs are ignored. For example, "00000041", "7" and "ABC" give
                     // "00000042", and an empty list gives "00000001".
-                    TextId.Text = (id + 1).ToString("D8");
+                    TextId.Text = (maxId + 1).ToString("D8");
                 }
             }
             catch(Exception err)

@@ -397,19 +397,19 @@ namespace AIBoxCarNumViewer
                         var url = TextHttpUrl.Text.Trim();
                         // Order must match the items added in the constructor: index 0 is HTTP,
                         // index 1 is HTTPS.
-                        var type = new string[] { "http", "https" };
+                        var schemes = new string[] { "http", "https" };
                         var separator = "://";
                         var pos = url.IndexOf(separator);
                         if (pos > -1)
                         {
                             var scheme = url.Substring(0, pos);
-                            var host = url.Substring(pos + separator.Length);
-                            if (!scheme.Equals(type[ComboHttpUrl.SelectedIndex]))
+                            var rest = url.Substring(pos + separator.Length);
+                            if (!scheme.Equals(schemes[ComboHttpUrl.SelectedIndex]))
                             {
                                 var opp = ComboHttpUrl.SelectedIndex == 0 ? 1 : 0;
-                                if (scheme.Equals(type[opp]))
+                                if (scheme.Equals(schemes[opp]))
                                 {
-                                    TextHttpUrl.Text = type[ComboHttpUrl.SelectedIndex] + separator + host;
+                                    TextHttpUrl.Text = schemes[ComboHttpUrl.SelectedIndex] + separator + rest;
                                 }
                                 else if (ComboHttpUrl.SelectedIndex != 0)
                                 {
@@ -417,7 +417,7 @@ namespace AIBoxCarNumViewer
                                 }
                                 else
                                 {
-                                    TextHttpUrl.Text = type[0] + separator + host;
+                                    TextHttpUrl.Text = schemes[0] + separator + rest;
                                 }
                             }
                         }
@@ -427,7 +427,7 @@ namespace AIBoxCarNumViewer
                         }
                         else
                         {
-                            TextHttpUrl.Text = type[0] + separator + url;
+                            TextHttpUrl.Text = schemes[0] + separator + url;
                         }
                     }
                 }

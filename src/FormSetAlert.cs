@@ -80,9 +80,9 @@ namespace AIBoxCarNumViewer
                 ComboKind.Items.Add("未登録");
                 // Index 0 is 全て and 1 is 未登録, then the kinds. The Kind is saved as text, not
                 // index.
-                foreach (var q in CarFunc.GetKinds()) ComboKind.Items.Add(q);
+                foreach (var kind in CarFunc.GetKinds()) ComboKind.Items.Add(kind);
                 ComboGate.Items.Add("全て");
-                foreach (var q in Xd.Gates) ComboGate.Items.Add(q.Name);
+                foreach (var gate in Xd.Gates) ComboGate.Items.Add(gate.Name);
                 // Order must match AlertStayUnit, since both load and save convert by index.
                 ComboStay.Items.AddRange(new[] { "分", "時間", "日" });
                 ComboTcpToken.Items.AddRange(AlertToken.Tokens.Keys.ToArray());
@@ -95,18 +95,18 @@ namespace AIBoxCarNumViewer
                 }
                 else
                 {   // 編集
-                    // If a stored Kind or Gate is not in the list it is appended. Before Add, q
-                    // equals Count, so q becomes the new item's index and selects it.
-                    int q = 0;
-                    for (; q < ComboKind.Items.Count; q++)
-                        if (Alert.Kind.Equals(ComboKind.Items[q])) break;
-                    if (q >= ComboKind.Items.Count) ComboKind.Items.Add(Alert.Kind);
-                    ComboKind.SelectedIndex = q;
-                    q = 0;
-                    for (; q < ComboGate.Items.Count; q++)
-                        if (Alert.Gate.Equals(ComboGate.Items[q])) break;
-                    if (q >= ComboGate.Items.Count) ComboGate.Items.Add(Alert.Gate);
-                    ComboGate.SelectedIndex = q;
+                    // If a stored Kind or Gate is not in the list it is appended. Before Add, i
+                    // equals Count, so i becomes the new item's index and selects it.
+                    int i = 0;
+                    for (; i < ComboKind.Items.Count; i++)
+                        if (Alert.Kind.Equals(ComboKind.Items[i])) break;
+                    if (i >= ComboKind.Items.Count) ComboKind.Items.Add(Alert.Kind);
+                    ComboKind.SelectedIndex = i;
+                    i = 0;
+                    for (; i < ComboGate.Items.Count; i++)
+                        if (Alert.Gate.Equals(ComboGate.Items[i])) break;
+                    if (i >= ComboGate.Items.Count) ComboGate.Items.Add(Alert.Gate);
+                    ComboGate.SelectedIndex = i;
                 }
                 RadioGatePassed.Checked = (Alert.Type == AlertType.GatePassed);
                 RadioLongStay.Checked = (Alert.Type == AlertType.LongStay);
@@ -164,9 +164,9 @@ namespace AIBoxCarNumViewer
                 
                 // 名前のデフォルト値を設定
                 if (this.ModeAdd)
-                    for (int q = 1; q < 9999; q++)
+                    for (int i = 1; i < 9999; i++)
                     {
-                        string newname = string.Format("通知{0}", q);
+                        string newname = string.Format("通知{0}", i);
                         if (!Names.Contains(newname))
                         {
                             TextName.Text = newname;
@@ -184,19 +184,19 @@ namespace AIBoxCarNumViewer
         private void ShowHttpHeadString()
         {
             // Only header names are listed, not their values.
-            string st = string.Join(", ", HttpHeads.Select(q => q.name));
+            string headNames = string.Join(", ", HttpHeads.Select(q => q.name));
             // A Label treats a single & as a mnemonic marker. Doubling it shows the character
             // itself.
-            LabelHttpHeadValue.Text = st.Replace("&", "&&");
+            LabelHttpHeadValue.Text = headNames.Replace("&", "&&");
         }
 
         // HTTPのクエリ文字列を表示
         private void ShowHttpQueryString()
         {
-            string st = string.Join("&", HttpQuerys.Select(q => HttpAlert.MakeQueryString(q.key, q.val)));
+            string query = string.Join("&", HttpQuerys.Select(q => HttpAlert.MakeQueryString(q.key, q.val)));
             // The ? prefix appears only when there is at least one pair; && displays as a single
             // &.
-            LabelHttpQueryValue.Text = (string.IsNullOrEmpty(st) ? "" : "?" + st.Replace("&", "&&"));
+            LabelHttpQueryValue.Text = (string.IsNullOrEmpty(query) ? "" : "?" + query.Replace("&", "&&"));
         }
 
         //

@@ -305,10 +305,10 @@ namespace AIBoxCarNumViewer
         {
             try
             {
-                var histInfo = EventLog.LoadStayHistory(UcNum.Info);
-                if (histInfo != null && histInfo.Count > 0)
+                var histories = EventLog.LoadStayHistory(UcNum.Info);
+                if (histories != null && histories.Count > 0)
                 {
-                    using (var frm = new FormStayHistory(UcNum.Info, histInfo))
+                    using (var frm = new FormStayHistory(UcNum.Info, histories))
                     {
                         Cursor.Current = Cursors.WaitCursor;
                         frm.ShowDialog();

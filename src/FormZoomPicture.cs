@@ -10,8 +10,8 @@ namespace AIBoxCarNumViewer
         // ナンバー画像の表示倍率
         private const int NumZoom = 4;
 
-        // img: 表示画像（呼び出し元の画像は破棄しない）、num: ナンバー画像ならtrue
-        public FormZoomPicture(Image img, bool num)
+        // img: 表示画像（呼び出し元の画像は破棄しない）、isNumImage: ナンバー画像ならtrue
+        public FormZoomPicture(Image img, bool isNumImage)
         {
             InitializeComponent();
 
@@ -21,8 +21,8 @@ namespace AIBoxCarNumViewer
             // 初期サイズ（ナンバー画像は拡大、作業領域内に収める）
             Rectangle area = Screen.FromPoint(Cursor.Position).WorkingArea;
             Size frame = Size - ClientSize;
-            double w = img.Width * (num ? NumZoom : 1);
-            double h = img.Height * (num ? NumZoom : 1);
+            double w = img.Width * (isNumImage ? NumZoom : 1);
+            double h = img.Height * (isNumImage ? NumZoom : 1);
             double rate = Math.Min(1.0, Math.Min((area.Width - frame.Width) / w, (area.Height - frame.Height) / h));
             ClientSize = new Size(Math.Max(MinimumSize.Width - frame.Width, (int)(w * rate)),
                 Math.Max(MinimumSize.Height - frame.Height, (int)(h * rate)));

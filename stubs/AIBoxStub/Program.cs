@@ -234,9 +234,9 @@ namespace AIBoxStub
             using (var g = Graphics.FromImage(bmp))
             using (var car = new SolidBrush(Color.FromArgb(40, 40, 50)))
             using (var pen = new Pen(Color.DarkGreen, 3))
-            using (var f0 = new Font(Family, 22, GraphicsUnit.Pixel))
-            using (var f1 = new Font(Family, 24, FontStyle.Bold, GraphicsUnit.Pixel))
-            using (var f2 = new Font(Family, 44, FontStyle.Bold, GraphicsUnit.Pixel))
+            using (var fontCaption = new Font(Family, 22, GraphicsUnit.Pixel))
+            using (var fontRegionClass = new Font(Family, 24, FontStyle.Bold, GraphicsUnit.Pixel))
+            using (var fontKanaSerial = new Font(Family, 44, FontStyle.Bold, GraphicsUnit.Pixel))
             using (var fmt = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
             using (var ms = new MemoryStream())
             {
@@ -245,9 +245,9 @@ namespace AIBoxStub
                 g.FillRectangle(car, 380, 180, 520, 420);
                 g.FillRectangle(Brushes.White, e.X, e.Y, e.W, e.H);
                 g.DrawRectangle(pen, e.X, e.Y, e.W, e.H);
-                g.DrawString($"CH{e.Ch} {e.Time:yyyy-MM-dd HH:mm:ss} #{e.Id}", f0, Brushes.White, 10, 10);
-                g.DrawString($"{e.Region} {e.Class}", f1, Brushes.DarkGreen, new RectangleF(e.X, e.Y + 4, e.W, e.H * 0.35f), fmt);
-                g.DrawString($"{e.Kana} {e.Serial}", f2, Brushes.DarkGreen, new RectangleF(e.X, e.Y + e.H * 0.35f, e.W, e.H * 0.65f - 4), fmt);
+                g.DrawString($"CH{e.Ch} {e.Time:yyyy-MM-dd HH:mm:ss} #{e.Id}", fontCaption, Brushes.White, 10, 10);
+                g.DrawString($"{e.Region} {e.Class}", fontRegionClass, Brushes.DarkGreen, new RectangleF(e.X, e.Y + 4, e.W, e.H * 0.35f), fmt);
+                g.DrawString($"{e.Kana} {e.Serial}", fontKanaSerial, Brushes.DarkGreen, new RectangleF(e.X, e.Y + e.H * 0.35f, e.W, e.H * 0.65f - 4), fmt);
                 bmp.Save(ms, ImageFormat.Jpeg);
                 return ms.ToArray();
             }
