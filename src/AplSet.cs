@@ -283,7 +283,6 @@ namespace AIBoxCarNumViewer
         }
         public static XMLData LoadSettingData(string file)
         {
-            XMLData xd = null;
             try
             {
                 XmlDocument xmlDoc = new XmlDocument() { PreserveWhitespace = true };
@@ -293,9 +292,8 @@ namespace AIBoxCarNumViewer
                 using (XmlNodeReader xmlNR = new XmlNodeReader(xmlDoc.DocumentElement))
                 {
                     XmlSerializer xs = new XmlSerializer(typeof(XMLData));
-                    xd = (XMLData)xs.Deserialize(xmlNR);
+                    return (XMLData)xs.Deserialize(xmlNR);
                 }
-                return xd;
             }
             catch (Exception ex)
             {

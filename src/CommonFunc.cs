@@ -53,8 +53,8 @@ namespace AIBoxCarNumViewer
 		public static string GetAiBoxModel(string info)
 		{
 			// Returns an empty string when neither prefix matches. A null info throws.
-			if (info.StartsWith("SE-AIBOX-")) return "SE-AIBOX-";
-			if (info.StartsWith("SE-AIBOX2-")) return "SE-AIBOX2-";
+			if (info.StartsWith(AplSet.StrModel)) return AplSet.StrModel;
+			if (info.StartsWith(AplSet.StrModel2)) return AplSet.StrModel2;
 			return "";
 		}
 

@@ -439,8 +439,8 @@ namespace AIBoxCarNumViewer
                                             byte[] line = new Byte[rowBytes];
                                             for (int row = 0; row < bmpData.Height; row++)
                                             {
-                                                IntPtr srcLinePtr = (IntPtr)(frameDatPtr + (row * rowBytes));
-                                                IntPtr dstLinePtr = (IntPtr)(bmpData.Scan0 + (row * bmpData.Stride));
+                                                IntPtr srcLinePtr = frameDatPtr + (row * rowBytes);
+                                                IntPtr dstLinePtr = bmpData.Scan0 + (row * bmpData.Stride);
                                                 Marshal.Copy(srcLinePtr, line, 0, line.Length);
                                                 Marshal.Copy(line, 0, dstLinePtr, line.Length);
                                             }

@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.Collections.Concurrent;
-using ClosedXML.Excel;
 
 namespace AIBoxCarNumViewer
 {

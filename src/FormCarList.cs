@@ -747,9 +747,8 @@ namespace AIBoxCarNumViewer
                                         // its start.
                                         stream.Seek(0, SeekOrigin.Begin);
 
-                                        var nameForImage = $"Image_{i}";
                                         // Each picture gets a distinct name from its list index.
-                                        var picture = worksheet.AddPicture(stream, nameForImage);
+                                        var picture = worksheet.AddPicture(stream, $"Image_{i}");
 
                                         // 10列目のセルに5pxずらして配置
                                         picture.MoveTo(worksheet.Cell(i + 2, 10), 5, 5)

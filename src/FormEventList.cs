@@ -623,16 +623,14 @@ namespace AIBoxCarNumViewer
             try
             {
                 // 出力ファイル設定
-                SaveFileDialog sfd = new SaveFileDialog
+                using (SaveFileDialog dlg = new SaveFileDialog
                 {
                     Title = "ファイルを保存",
                     Filter = "Excelファイル (*.xlsx)|*.xlsx|CSVファイル (*.csv)|*.csv",
                     FilterIndex = 1,
                     DefaultExt = "xlsx",
                     AddExtension = true
-                };
-                // The using disposes the same dialog object that sfd refers to.
-                using (SaveFileDialog dlg = sfd)
+                })
                 {
                     if (dlg.ShowDialog() != DialogResult.OK)
                     {
@@ -731,8 +729,7 @@ namespace AIBoxCarNumViewer
                                     ms.Seek(0, SeekOrigin.Begin);
                                     // Picture names must be unique within the worksheet, so the
                                     // row index is used, e.g. Image_0, Image_1.
-                                    string key = string.Format("Image_{0}", i);
-                                    ws.AddPicture(ms, key)
+                                    ws.AddPicture(ms, string.Format("Image_{0}", i))
                                         .MoveTo(ws.Cell(i + 2, ListViewEvent.Columns.Count + 1), 5, 5)
                                         .WithPlacement(XLPicturePlacement.Move)
                                         .Scale(0.2);

@@ -506,7 +506,7 @@ namespace AIBoxCarNumViewer
                     TextTcpHost.Focus();
                     return;
                 }
-                var sendResult = await TcpAlert.SendAlert(new AlertTcpSet()
+                var (success, message) = await TcpAlert.SendAlert(new AlertTcpSet()
                 {
                     Valid = true,
                     Host = TextTcpHost.Text,
@@ -515,10 +515,8 @@ namespace AIBoxCarNumViewer
                     TextUtf = TextTcpEditUtf.Text,
                     TextHex = TextTcpEditHex.Text,
                 });
-                bool result = sendResult.success;
-                string msg = sendResult.message;
-                MessageBox.Show((result ? "送信成功" : "送信失敗\r\n" + msg), this.Text,
-                    MessageBoxButtons.OK, (result ? MessageBoxIcon.Information : MessageBoxIcon.Warning));
+                MessageBox.Show((success ? "送信成功" : "送信失敗\r\n" + message), this.Text,
+                    MessageBoxButtons.OK, (success ? MessageBoxIcon.Information : MessageBoxIcon.Warning));
             }
             catch (Exception ex)
             {
